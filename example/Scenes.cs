@@ -43,8 +43,8 @@ public static class Scenes
         menu.musiccheck = Image("music check");
         menu.soundcheck = Image("sound check");
         menu.sensitivitySlider = Slider("sensitivity slider", menu.ValueChangeCheck);
-        menu.musicslider = Slider("music slider", menu.valuechangemusic);
-        menu.soundslider = Slider("sound slider", menu.valuechangesound);
+        menu.musicslider = Slider("music slider", menu.valuechangemusic, 1);
+        menu.soundslider = Slider("sound slider", menu.valuechangesound, 1);
     }
 
     static void ChooseLevel()
@@ -95,8 +95,9 @@ public static class Scenes
     {
         var body = new GameObject(name);
         body.AddComponent<Rigidbody>();
-        body.AddComponent<RCCCarControllerV2>();
+        // carFailed before the controller: it reads the drive state the controller stored a step before.
         var failed = body.AddComponent<carFailed>();
+        body.AddComponent<RCCCarControllerV2>();
         failed.FL = Make<WheelCollider>("FL", body);
         failed.FR = Make<WheelCollider>("FR", body);
         failed.RL = Make<WheelCollider>("RL", body);
@@ -141,9 +142,10 @@ public static class Scenes
         return image;
     }
 
-    static Slider Slider(string name, Action changed)
+    static Slider Slider(string name, Action changed, float value = 0)
     {
         var slider = Make<Slider>(name);
+        slider.value = value;
         slider.onValueChanged.AddListener(_ => changed());
         return slider;
     }
