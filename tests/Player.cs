@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+// Plays the game through the example's scenes and commands, as the player types them.
+static class Player
+{
+    public static StringWriter Output;
+
+    public static void Start(params string[] commands)
+    {
+        Output = new StringWriter();
+        Console.SetOut(Output);
+        Program.Start();
+        Do(commands);
+    }
+
+    public static void Do(params string[] commands)
+    {
+        foreach (var command in commands) Program.Run(command);
+    }
+
+    // From the menu into level n, then the commands.
+    public static void Level(int n, params string[] commands)
+    {
+        Start("click Splash playBt", "click chooselevel level" + n);
+        Do(commands);
+    }
+
+    public static bool Printed(string line) => Output.ToString().Contains(line);
+    public static T Find<T>() where T : Object => Object.FindObjectOfType<T>();
+    public static bool Shown(string name) => GameObject.Find(name).GetComponent<RawImage>().enabled;
+    public static bool Enabled(string name) => GameObject.Find(name).GetComponent<Behaviour>().enabled;
+    public static bool Interactable(string name) => GameObject.Find(name).GetComponent<Button>().interactable;
+    public static string Texture(string name) => GameObject.Find(name).GetComponent<RawImage>().texture.name;
+    public static float Slider(string name) => GameObject.Find(name).GetComponent<Slider>().value;
+    public static string Glow => GameObject.FindWithTag("plane").GetComponent<Renderer>().material.GetColor("_MKGlowTexColor").ToString();
+}
