@@ -36,10 +36,7 @@ public static class Scenes
         var menu = Make<Splash>("Splash");
         menu.mainCanvas = Panel("mainCanvas", true);
         menu.settingCanvas = Panel("settingCanvas", false);
-        menu.controlsbt = new[] { Image("accelerometer chosen"), Image("steering wheel chosen"), Image("buttons chosen") };
-        menu.accbttn = ImageButton("accelerometer button");
-        menu.steerbttn = ImageButton("steering wheel button");
-        menu.btbttn = ImageButton("buttons button");
+        (menu.controlsbt, menu.accbttn, menu.steerbttn, menu.btbttn) = Controls();
         menu.musiccheck = Image("music check");
         menu.soundcheck = Image("sound check");
         menu.sensitivitySlider = Slider("sensitivity slider", menu.ValueChangeCheck);
@@ -66,10 +63,7 @@ public static class Scenes
         var game = Make<GameManager>("GameManager");
         game.mainCanvas = Panel("mainCanvas", true);
         game.pauseCanvas = Panel("pauseCanvas", false);
-        game.controlBt = new[] { Image("accelerometer chosen"), Image("steering wheel chosen"), Image("buttons chosen") };
-        game.accbttn = ImageButton("accelerometer button");
-        game.steerbttn = ImageButton("steering wheel button");
-        game.btbttn = ImageButton("buttons button");
+        (game.controlBt, game.accbttn, game.steerbttn, game.btbttn) = Controls();
         game.sensitivitySlider = Slider("sensitivity slider", game.ValueChangeCheck);
         game.reversetxt = Make<Text>("reversetxt");
         game.reversetxt.enabled = false;
@@ -135,11 +129,13 @@ public static class Scenes
         return image;
     }
 
-    static RawImage ImageButton(string name)
+    // The control scheme's three indicators and three buttons, as the menu and the game both hold them.
+    static (RawImage[], RawImage, RawImage, RawImage) Controls()
     {
-        var image = Make<RawImage>(name);
-        image.gameObject.AddComponent<Button>();
-        return image;
+        var names = new[] { "accelerometer", "steering wheel", "buttons" };
+        var buttons = names.Select(n => Image(n + " button")).ToArray();
+        foreach (var b in buttons) b.gameObject.AddComponent<Button>();
+        return (names.Select(n => Image(n + " chosen")).ToArray(), buttons[0], buttons[1], buttons[2]);
     }
 
     static Slider Slider(string name, Action changed, float value = 0)
