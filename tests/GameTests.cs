@@ -67,16 +67,11 @@ public class GameTests
         Player.Level(1, "slide GameManager sensitivitySlider 40");
         var car = Player.Find<RCCCarControllerV2>();
         Assert.True(car.steerAngle == 40 && PlayerPrefs.GetFloat("sensitivitySteering") == 40);
-        var names = new[] { "accelerometer", "steering wheel", "buttons" };
         foreach (var (method, scheme) in new[] { ("accbt", 0), ("steerbt", 1), ("buttonbt", 2) })
         {
             Player.Do("click GameManager " + method);
             Assert.True(car.controlScheme == scheme && PlayerPrefs.GetInt("control") == scheme);
-            for (int i = 0; i < 3; i++)
-            {
-                Assert.Equal(i == scheme, Player.Shown(names[i] + " chosen"));
-                Assert.Equal(i != scheme, Player.Interactable(names[i] + " button"));
-            }
+            Player.ShowsScheme(scheme);
         }
     }
 

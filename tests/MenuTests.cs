@@ -63,16 +63,11 @@ public class MenuTests
     public void ControlSchemeButtonsStoreTheSchemeAndMoveTheIndicator()
     {
         Player.Start();
-        var names = new[] { "accelerometer", "steering wheel", "buttons" };
         foreach (var (method, scheme) in new[] { ("accBt", 0), ("steerBt", 1), ("buttonBt", 2) })
         {
             Player.Do("click Splash " + method);
             Assert.Equal(scheme, PlayerPrefs.GetInt("control"));
-            for (int i = 0; i < 3; i++)
-            {
-                Assert.Equal(i == scheme, Player.Shown(names[i] + " chosen"));
-                Assert.Equal(i != scheme, Player.Interactable(names[i] + " button"));
-            }
+            Player.ShowsScheme(scheme);
         }
     }
 

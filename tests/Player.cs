@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
+using Xunit;
 using Object = UnityEngine.Object;
 
 // Plays the game through the example's scenes and commands, as the player types them.
@@ -27,6 +28,17 @@ static class Player
     {
         Start("click Splash playBt", "click chooselevel level" + n);
         Do(commands);
+    }
+
+    // Only the chosen scheme's indicator is shown, and only its button is not clickable.
+    public static void ShowsScheme(int scheme)
+    {
+        var names = new[] { "accelerometer", "steering wheel", "buttons" };
+        for (int i = 0; i < 3; i++)
+        {
+            Assert.Equal(i == scheme, Shown(names[i] + " chosen"));
+            Assert.Equal(i != scheme, Interactable(names[i] + " button"));
+        }
     }
 
     public static bool Printed(string line) => Output.ToString().Contains(line);
