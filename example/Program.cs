@@ -72,6 +72,9 @@ public static class Program
                 var script = Script(w[1]);
                 var method = script?.GetType().GetMethod(w[2], BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes);
                 if (method == null) return script ? "no public method " + w[2] : "no script " + w[1] + " in this scene";
+                var button = Engine.Live().SelectMany(g => g.GetComponents<Button>())
+                    .FirstOrDefault(b => b.onClick.listeners.Any(l => l.Target == script && l.Method.Name == w[2]));
+                if (button && !(button.enabled && button.interactable)) return "the button can't be pressed";
                 Engine.Call(script, w[2]);
                 return null;
             }

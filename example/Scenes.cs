@@ -36,7 +36,7 @@ public static class Scenes
         var menu = Make<Splash>("Splash");
         menu.mainCanvas = Panel("mainCanvas", true);
         menu.settingCanvas = Panel("settingCanvas", false);
-        (menu.controlsbt, menu.accbttn, menu.steerbttn, menu.btbttn) = Controls();
+        (menu.controlsbt, menu.accbttn, menu.steerbttn, menu.btbttn) = Controls(menu, "accBt", "steerBt", "buttonBt");
         menu.musiccheck = Image("music check");
         menu.soundcheck = Image("sound check");
         menu.sensitivitySlider = Slider("sensitivity slider", menu.ValueChangeCheck);
@@ -54,7 +54,9 @@ public static class Scenes
         grid.lvl81to100 = Panel("levels 81-100", false);
         grid.startext = Enumerable.Range(0, 4).Select(n => new Texture { name = n + " stars" }).ToArray();
         grid.star = Enumerable.Range(1, 70).Select(n => Image("star" + n)).ToArray();
-        grid.lvlBt = Enumerable.Range(2, 69).Select(n => Make<Button>("level" + n + " button")).ToArray();
+        grid.lvlBt = Enumerable.Range(2, 69).Select(n => OnClick(Make<Button>("level" + n + " button"), grid, "level" + n)).ToArray();
+        // Levels 71-100 have their methods but no level data: their buttons stand locked.
+        foreach (var n in Enumerable.Range(71, 30)) OnClick(Make<Button>("level" + n + " button"), grid, "level" + n).enabled = false;
         grid.lockimage = Enumerable.Range(2, 69).Select(n => Image("lock" + n)).ToArray();
     }
 
@@ -63,7 +65,7 @@ public static class Scenes
         var game = Make<GameManager>("GameManager");
         game.mainCanvas = Panel("mainCanvas", true);
         game.pauseCanvas = Panel("pauseCanvas", false);
-        (game.controlBt, game.accbttn, game.steerbttn, game.btbttn) = Controls();
+        (game.controlBt, game.accbttn, game.steerbttn, game.btbttn) = Controls(game, "accbt", "steerbt", "buttonbt");
         game.sensitivitySlider = Slider("sensitivity slider", game.ValueChangeCheck);
         game.reversetxt = Make<Text>("reversetxt");
         game.reversetxt.enabled = false;
@@ -129,12 +131,20 @@ public static class Scenes
         return image;
     }
 
-    // The control scheme's three indicators and three buttons, as the menu and the game both hold them.
-    static (RawImage[], RawImage, RawImage, RawImage) Controls()
+    // A button's On Click, as the inspector wires it: that public method of the script.
+    static Button OnClick(Button button, MonoBehaviour script, string method)
+    {
+        button.onClick.AddListener((Action)Delegate.CreateDelegate(typeof(Action), script, method));
+        return button;
+    }
+
+    // The control scheme's three indicators and three buttons, as the menu and the game both hold them,
+    // the buttons wired to the script's methods for the three schemes.
+    static (RawImage[], RawImage, RawImage, RawImage) Controls(MonoBehaviour script, params string[] methods)
     {
         var names = new[] { "accelerometer", "steering wheel", "buttons" };
         var buttons = names.Select(n => Image(n + " button")).ToArray();
-        foreach (var b in buttons) b.gameObject.AddComponent<Button>();
+        for (int i = 0; i < 3; i++) OnClick(buttons[i].gameObject.AddComponent<Button>(), script, methods[i]);
         return (names.Select(n => Image(n + " chosen")).ToArray(), buttons[0], buttons[1], buttons[2]);
     }
 

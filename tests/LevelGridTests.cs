@@ -6,7 +6,7 @@ using Xunit;
 public class LevelGridTests
 {
     [Fact]
-    public void StarsOnALevelShowItsPictureAndUnlockOnlyTheNext()
+    public void StarsOnALevelShowItsPictureAndUnlockOnlyTheNextAndLockedButtonsHold()
     {
         Player.Start();
         PlayerPrefs.SetInt("lvl1star", 2);
@@ -15,6 +15,10 @@ public class LevelGridTests
         Assert.True(!Player.Shown("lock2") && Player.Enabled("level2 button") && Player.Shown("star2"));
         Assert.Equal("0 stars", Player.Texture("star2"));
         Assert.True(Player.Shown("lock3") && !Player.Enabled("level3 button") && !Player.Shown("star3"));
+        // A locked button can't be pressed; levels 71-100 have no level data and stand locked.
+        Player.Do("click chooselevel level3", "click chooselevel level71");
+        Assert.Equal("ChooseLevel", Engine.Scene);
+        Assert.True(Player.Printed("click chooselevel level71: the button can't be pressed"));
     }
 
     [Fact]

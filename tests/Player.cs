@@ -23,10 +23,13 @@ static class Player
         foreach (var command in commands) Program.Run(command);
     }
 
-    // From the menu into level n, then the commands.
+    // From the menu into level n, then the commands. A level past the first is unlocked first, as a saved
+    // game holds it: by the stars of the level before.
     public static void Level(int n, params string[] commands)
     {
-        Start("click Splash playBt", "click chooselevel level" + n);
+        Start();
+        if (n > 1) PlayerPrefs.SetInt("lvl" + (n - 1) + "star", 3);
+        Do("click Splash playBt", "click chooselevel level" + n);
         Do(commands);
     }
 

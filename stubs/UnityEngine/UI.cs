@@ -12,6 +12,14 @@ namespace UnityEngine.UI
     public class Button : Behaviour
     {
         public bool interactable = true;
+        public readonly ButtonClickedEvent onClick = new ButtonClickedEvent();
+
+        // What a click calls, as the scene wires it; the host clicks only an enabled, interactable button.
+        public class ButtonClickedEvent
+        {
+            public readonly List<Action> listeners = new List<Action>();
+            public void AddListener(Action call) => listeners.Add(call);
+        }
     }
 
     public class Text : Behaviour { }
