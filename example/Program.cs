@@ -122,13 +122,11 @@ public static class Program
             }
             case "hit":
             {
-                if (!middle) return "no car in this scene";
+                if (!car) return "no car in this scene";
                 var other = GameObject.FindWithTag(w[1]);
                 if (!other) return "nothing tagged so";
-                // As the engine does when a collider of a body hits: to the collider's scripts and the body's.
-                var collision = new Collision(other);
-                middle.gameObject.SendMessage("OnCollisionEnter", collision);
-                middle.transform.parent.gameObject.SendMessage("OnCollisionEnter", collision);
+                // The body's own collider, the car's shell, hits it: the engine tells the body's scripts.
+                car.gameObject.SendMessage("OnCollisionEnter", new Collision(other));
                 return null;
             }
             case "wait":

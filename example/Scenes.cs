@@ -86,11 +86,13 @@ public static class Scenes
         texture.leveltext = Enumerable.Range(1, 70).Select(n => new Texture { name = "level" + n + " texture" }).ToArray();
     }
 
-    // The player's car: a body with its wheels, the "middle" collider, and the camera following it.
+    // The player's car: a body with its shell collider, its wheels, the "middle" collider inside it for the
+    // bay, and the camera following it.
     static GameObject Car(string name)
     {
         var body = new GameObject(name);
         body.AddComponent<Rigidbody>();
+        body.AddComponent<Collider>();
         // carFailed before the controller: it reads the drive state the controller stored a step before.
         var failed = body.AddComponent<carFailed>();
         body.AddComponent<RCCCarControllerV2>();

@@ -99,7 +99,6 @@ public class carFailed : MonoBehaviour
         if (col.gameObject.tag == "Obstacle")
         {
             br.crashed--;
-            this.GetComponent<Rigidbody>().isKinematic = true;
             if (br.crashed <= 0)
             {
                 this.GetComponent<Rigidbody>().isKinematic = true;

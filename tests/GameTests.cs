@@ -117,21 +117,25 @@ public class GameTests
     }
 
     [Fact]
-    public void EachHitUsesCrashesAndHoldsTheCar()
+    public void EachHitUsesOneCrashAndTheCarIsHeldOnlyAtZero()
     {
         Player.Level(1, "hit Obstacle");
-        Assert.Equal(1, Board.crashed);
-        Assert.True(Held);
-        Player.Do("hit Obstacle");
-        Assert.Equal(-1, Board.crashed);
+        Assert.True(Board.crashed == 2 && !Held);
+        Player.Do("hit Obstacle", "hit Obstacle", Park);
+        Assert.True(Board.crashed == 0 && Held);
+        Assert.True(Player.Printed(Park + ": the car is held"));
     }
 
     [Fact]
-    public void StarsAreStoredOnlyWhenMoreThanBefore()
+    public void StarsAreWhatIsLeftOfTheCrashesAndStoredOnlyWhenMoreThanBefore()
     {
-        Player.Level(1, Park, "enter box", "press handbrake", "wait 0.1", "click GameManager restartBt");
-        Player.Do(Park, "enter box", "hit Obstacle", "press handbrake", "wait 0.1");
-        Assert.True(Board.gamecomplete && Board.crashed == 1);
+        Player.Level(1, "hit Obstacle", Park, "enter box", "press handbrake", "wait 0.1");
+        Assert.True(Board.gamecomplete);
+        Assert.Equal(2, PlayerPrefs.GetInt("lvl1star"));
+        Player.Do("click GameManager restartBt", Park, "enter box", "press handbrake", "wait 0.1");
+        Assert.Equal(3, PlayerPrefs.GetInt("lvl1star"));
+        Player.Do("click GameManager restartBt", "hit Obstacle", Park, "enter box", "press handbrake", "wait 0.1");
+        Assert.True(Board.gamecomplete);
         Assert.Equal(3, PlayerPrefs.GetInt("lvl1star"));
     }
 }
