@@ -11,16 +11,21 @@ using Object = UnityEngine.Object;
 
 public static class Program
 {
+    // Where the stored values (PlayerPrefs) last between starts, per user and per game as on a device.
+    static readonly string Saves = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "car-parking-game", "prefs");
+
     public static void Main()
     {
-        Start();
+        Start(Saves);
         string line;
         while (!Engine.Quit && (line = Console.ReadLine()) != null) Run(line);
     }
 
-    public static void Start()
+    // With no file named, the stored values are kept in memory only and a start is a first launch.
+    public static void Start(string saves = null)
     {
         Engine.Reset();
+        PlayerPrefs.Keep(saves);
         Scenes.Register();
         Engine.Load("Splash");
         Settle();

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -27,7 +28,10 @@ public class MenuTests
     [Fact]
     public void ALaterLaunchKeepsTheStoredSettings()
     {
-        Player.Start("click Splash steerBt", "slide Splash sensitivitySlider 45", "click Splash musicbt", "click Splash playBt", "key Escape");
+        var saves = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Player.Launch(saves, "click Splash steerBt", "slide Splash sensitivitySlider 45", "click Splash musicbt");
+        Player.Launch(saves, "click Splash playBt", "key Escape");
+        File.Delete(saves);
         Assert.Equal("Splash", Engine.Scene);
         Assert.Equal(45f, Player.Slider("sensitivity slider"));
         Assert.Equal(0f, Player.Slider("music slider"));

@@ -10,11 +10,14 @@ static class Player
 {
     public static StringWriter Output;
 
-    public static void Start(params string[] commands)
+    public static void Start(params string[] commands) => Launch(null, commands);
+
+    // A start with the stored values kept in that file, as on a device, then the commands.
+    public static void Launch(string saves, params string[] commands)
     {
         Output = new StringWriter();
         Console.SetOut(Output);
-        Program.Start();
+        Program.Start(saves);
         Do(commands);
     }
 

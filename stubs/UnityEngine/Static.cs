@@ -2,6 +2,8 @@
 // other static services the game's scripts call.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -12,15 +14,39 @@ namespace UnityEngine
         public static float timeScale = 1;
     }
 
-    // Kept in memory: a first launch starts empty. A key holds one type; read as another it gives the default.
+    // Kept in a file the host names, read at the start and written at each change, as a device keeps them;
+    // with none named, in memory only. A key holds one type; read as another it gives the default.
     public static class PlayerPrefs
     {
         internal static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>();
+        static string file;
         public static IReadOnlyDictionary<string, object> All => values;
         public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
-        public static void SetInt(string key, int value) => values[key] = value;
+        public static void SetInt(string key, int value) => Set(key, value);
         public static float GetFloat(string key) => values.TryGetValue(key, out var v) && v is float f ? f : 0;
-        public static void SetFloat(string key, float value) => values[key] = value;
+        public static void SetFloat(string key, float value) => Set(key, value);
+
+        // Starts from the values in that file (none if it doesn't exist yet), or from none with no file.
+        public static void Keep(string path)
+        {
+            values.Clear();
+            file = path;
+            if (!System.IO.File.Exists(path)) return;
+            foreach (var line in System.IO.File.ReadAllLines(path))
+            {
+                var p = line.Split('\t');
+                values[p[0]] = p[1] == "int" ? int.Parse(p[2], CultureInfo.InvariantCulture) : (object)float.Parse(p[2], CultureInfo.InvariantCulture);
+            }
+        }
+
+        static void Set(string key, object value)
+        {
+            values[key] = value;
+            if (file == null) return;
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(file)));
+            System.IO.File.WriteAllLines(file, values.Select(v => v.Key + "\t" + (v.Value is int ? "int" : "float") + "\t" +
+                ((IFormattable)v.Value).ToString(null, CultureInfo.InvariantCulture)));
+        }
     }
 
     public enum KeyCode { Escape }
