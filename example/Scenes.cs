@@ -54,9 +54,10 @@ public static class Scenes
         grid.lvl81to100 = Panel("levels 81-100", false);
         grid.startext = Enumerable.Range(0, 4).Select(n => new Texture { name = n + " stars" }).ToArray();
         grid.star = Enumerable.Range(1, 70).Select(n => Image("star" + n)).ToArray();
-        grid.lvlBt = Enumerable.Range(2, 69).Select(n => OnClick(Make<Button>("level" + n + " button"), grid, "level" + n)).ToArray();
+        var buttons = Enumerable.Range(2, 99).Select(n => OnClick(Make<Button>("level" + n + " button"), grid, "level" + n)).ToArray();
+        grid.lvlBt = buttons.Take(69).ToArray();
         // Levels 71-100 have their methods but no level data: their buttons stand locked.
-        foreach (var n in Enumerable.Range(71, 30)) OnClick(Make<Button>("level" + n + " button"), grid, "level" + n).enabled = false;
+        foreach (var b in buttons.Skip(69)) b.enabled = false;
         grid.lockimage = Enumerable.Range(2, 69).Select(n => Image("lock" + n)).ToArray();
     }
 

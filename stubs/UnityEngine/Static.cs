@@ -31,6 +31,8 @@ namespace UnityEngine
         {
             values.Clear();
             file = path;
+            if (path == null) return;
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)));
             if (!System.IO.File.Exists(path)) return;
             foreach (var line in System.IO.File.ReadAllLines(path))
             {
@@ -39,11 +41,12 @@ namespace UnityEngine
             }
         }
 
+        // Only a change is written: the car's drive state is set again on every physics step.
         static void Set(string key, object value)
         {
+            if (values.TryGetValue(key, out var old) && old.Equals(value)) return;
             values[key] = value;
             if (file == null) return;
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(file)));
             System.IO.File.WriteAllLines(file, values.Select(v => v.Key + "\t" + (v.Value is int ? "int" : "float") + "\t" +
                 ((IFormattable)v.Value).ToString(null, CultureInfo.InvariantCulture)));
         }
