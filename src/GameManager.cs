@@ -282,6 +282,7 @@ public class GameManager : MonoBehaviour
             {
                 pauseCanvas.enabled = false;
                 Time.timeScale = 1f;
+                AudioListener.volume = PlayerPrefs.GetFloat("soundslider");
             }
             else
                 Application.LoadLevel("ChooseLevel");
@@ -306,6 +307,7 @@ public class GameManager : MonoBehaviour
     public void restartBt()
     {
         Time.timeScale = 1f;
+        AudioListener.volume = PlayerPrefs.GetFloat("soundslider");
         if (PlayerPrefs.GetInt("level") > 0 && PlayerPrefs.GetInt("level") < 21)
             Application.LoadLevel("main");
         else if (PlayerPrefs.GetInt("level") >= 21 && PlayerPrefs.GetInt("level") <=70)

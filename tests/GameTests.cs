@@ -42,7 +42,7 @@ public class GameTests
         Player.Do("click GameManager playBt");
         Assert.True(!Player.Enabled("pauseCanvas") && Time.timeScale == 1 && AudioListener.volume == 0.4f);
         Player.Do("click GameManager pauseBt", "key Escape");
-        Assert.True(!Player.Enabled("pauseCanvas") && Time.timeScale == 1);
+        Assert.True(!Player.Enabled("pauseCanvas") && Time.timeScale == 1 && AudioListener.volume == 0.4f);
         Assert.Equal("main", Engine.Scene);
         Player.Do("key Escape");
         Assert.Equal("ChooseLevel", Engine.Scene);
@@ -55,7 +55,7 @@ public class GameTests
         {
             Player.Level(level, "hit Obstacle", "click GameManager pauseBt", "click GameManager restartBt");
             Assert.Equal(2, Regex.Matches(Player.Output.ToString(), "scene loaded: " + scene + "\n").Count);
-            Assert.True(Time.timeScale == 1 && Board.crashed == 3);
+            Assert.True(Time.timeScale == 1 && AudioListener.volume == 1 && Board.crashed == 3);
         }
         Player.Do("click GameManager pauseBt", "click GameManager homeBt");
         Assert.True(Engine.Scene == "Splash" && Time.timeScale == 1);
