@@ -163,7 +163,6 @@ public class Splash : MonoBehaviour {
         }
 	}
 
-    static System.Action<bool> qy;
     public void playBt()
     {
         GameObject go = GameObject.Find("MusicSingl");
