@@ -401,7 +401,7 @@ public class GameManager : MonoBehaviour
     }
     public void level1()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(14, 1.34f, 50.36f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(14, 1.34f, 50.36f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(17.31f, 1.35f, 31.96f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -410,7 +410,7 @@ public class GameManager : MonoBehaviour
     public void level2()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level2car"), new Vector3(19.4f, 1.34f, 33.7f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level2car"), new Vector3(19.4f, 1.34f, 33.7f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(17.25f, 1.35f, 55.39f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -418,7 +418,7 @@ public class GameManager : MonoBehaviour
 
     public void level3()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(28.80f, 1.34f, 40.76f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(28.80f, 1.34f, 40.76f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(12.05f, 1.35f, 30.65f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -427,7 +427,7 @@ public class GameManager : MonoBehaviour
     public void level4()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(16.4f, 1.34f, 42.8f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(16.4f, 1.34f, 42.8f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(27.81f, 1.35f, 56.84f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -435,7 +435,7 @@ public class GameManager : MonoBehaviour
 
     public void level5()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level5car"), new Vector3(31.55082f, 1.34f, 30.22374f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level5car"), new Vector3(31.55082f, 1.34f, 30.22374f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(31.23f, 1.35f, 41.83f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -444,7 +444,7 @@ public class GameManager : MonoBehaviour
     public void level6()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(30.18f, 1.34f, 34.05f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(30.18f, 1.34f, 34.05f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(16.94f, 1.35f, 58.35f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -452,7 +452,7 @@ public class GameManager : MonoBehaviour
 
     public void level7()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(2.45f, 1.34f, 40.84f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(2.45f, 1.34f, 40.84f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(31.31f, 1.35f, 30.91f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -461,7 +461,7 @@ public class GameManager : MonoBehaviour
     public void level8()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(31.23f, 1.34f, 30.97692f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(31.23f, 1.34f, 30.97692f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(2.63f, 1.35f, 34.2f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -470,7 +470,7 @@ public class GameManager : MonoBehaviour
     public void level9()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level5car"), new Vector3(29.76f, 1.34f, 29.19f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level5car"), new Vector3(29.76f, 1.34f, 29.19f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(31.18f, 1.35f, 56.72f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -478,7 +478,7 @@ public class GameManager : MonoBehaviour
 
     public void level10()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(16.74f, 1.34f, 58.32f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(16.74f, 1.34f, 58.32f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(31.24f, 1.35f, 30.83f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -486,7 +486,7 @@ public class GameManager : MonoBehaviour
 
     public void level11()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(31.31998f, 1.34f, 58.9f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(31.31998f, 1.34f, 58.9f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(16.87f, 1.35f, 43.78f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -494,7 +494,7 @@ public class GameManager : MonoBehaviour
 
     public void level12()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level5car"), new Vector3(29.7f, 1.34f, 57.25f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level5car"), new Vector3(29.7f, 1.34f, 57.25f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(16.91f, 1.35f, 30.23f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -502,7 +502,7 @@ public class GameManager : MonoBehaviour
 
     public void level13()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(3.28006f, 1.34f, 59.7681f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(3.28006f, 1.34f, 59.7681f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(29.65f, 1.35f, 29.16f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -511,7 +511,7 @@ public class GameManager : MonoBehaviour
     public void level14()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(4.352328f, 1.333386f, 50.11f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(4.352328f, 1.333386f, 50.11f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(29.62f, 1.35f, 50.14f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -519,7 +519,7 @@ public class GameManager : MonoBehaviour
 
     public void level15()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(24.96f, 1.333386f, 58.3f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(24.96f, 1.333386f, 58.3f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(31.55f, 1.35f, 30.3f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -528,7 +528,7 @@ public class GameManager : MonoBehaviour
     public void level16()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level5car"), new Vector3(4.22f, 1.333386f, 34.19f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level5car"), new Vector3(4.22f, 1.333386f, 34.19f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(29.83f, 1.35f, 29.56f);
         parkarea.transform.rotation = Quaternion.Euler(0, 270, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -536,7 +536,7 @@ public class GameManager : MonoBehaviour
 
     public void level17()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(26.55f, 1.333386f, 28.89f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(26.55f, 1.333386f, 28.89f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(7.79f, 1.35f, 47.03f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -545,7 +545,7 @@ public class GameManager : MonoBehaviour
     public void level18()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(20.95f, 1.333386f, 27.7f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(20.95f, 1.333386f, 27.7f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(10f, 1.35f, 47.95f);
         parkarea.transform.rotation = Quaternion.Euler(0, 121f, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -553,7 +553,7 @@ public class GameManager : MonoBehaviour
 
     public void level19()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level5car"), new Vector3(23.6f, 1.333386f, 59.19f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level5car"), new Vector3(23.6f, 1.333386f, 59.19f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(30f, 1.35f, 32.19f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -561,7 +561,7 @@ public class GameManager : MonoBehaviour
 
     public void level20()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level3car"), new Vector3(13.09883f, 1.333386f, 58.78f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level3car"), new Vector3(13.09883f, 1.333386f, 58.78f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(18.48f, 1.35f, 45.42f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -570,7 +570,7 @@ public class GameManager : MonoBehaviour
     public void level21()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(30.06f, 1.333386f, 33.2f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(30.06f, 1.333386f, 33.2f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(9.97f, 1.35f, 36.72f);
         parkarea.transform.rotation = Quaternion.Euler(0, 135.3f, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -579,7 +579,7 @@ public class GameManager : MonoBehaviour
     public void level22()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(0.55f, 1.333386f, 58.92f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(0.55f, 1.333386f, 58.92f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(31.5f, 1.35f, 57.4f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -587,7 +587,7 @@ public class GameManager : MonoBehaviour
 
     public void level23()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level23car"), new Vector3(25.32f, 1.333386f, 46.18f), Quaternion.Euler(0, 185, 0));
+        Instantiate(Resources.Load("playercar/level23car"), new Vector3(25.32f, 1.333386f, 46.18f), Quaternion.Euler(0, 185, 0));
         parkarea.transform.position = new Vector3(3.55f, 1.35f, 43.81f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 185, 0);
@@ -596,7 +596,7 @@ public class GameManager : MonoBehaviour
     public void level24()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(16.65394f, 1.333386f, 30.6f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(16.65394f, 1.333386f, 30.6f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(29.98f, 1.35f, 58.74f);
         parkarea.transform.rotation = Quaternion.Euler(0, 270, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -604,7 +604,7 @@ public class GameManager : MonoBehaviour
 
     public void level25()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level14car"), new Vector3(0.92f, 1.333386f, 58.76f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level14car"), new Vector3(0.92f, 1.333386f, 58.76f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(31.57f, 1.35f, 30.25f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -613,7 +613,7 @@ public class GameManager : MonoBehaviour
     public void level26()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(22.14f, 1.333386f, 46.94f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(22.14f, 1.333386f, 46.94f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(12.16f, 1.35f, 53.74f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -622,7 +622,7 @@ public class GameManager : MonoBehaviour
     public void level27()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level23car"), new Vector3(31.82f, 1.333386f, 32.5f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level23car"), new Vector3(31.82f, 1.333386f, 32.5f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(2.18f, 1.35f, 57.5f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -630,7 +630,7 @@ public class GameManager : MonoBehaviour
 
     public void level28()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level14car"), new Vector3(1.7f, 1.333386f, 45.9f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level14car"), new Vector3(1.7f, 1.333386f, 45.9f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(25.65f, 1.35f, 45.44f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -639,7 +639,7 @@ public class GameManager : MonoBehaviour
     public void level29()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(11.35f, 1.333386f, 44.03f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(11.35f, 1.333386f, 44.03f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(26.12f, 1.35f, 45.45f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -647,7 +647,7 @@ public class GameManager : MonoBehaviour
 
     public void level30()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(3.52f, 1.333386f, 58.3f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(3.52f, 1.333386f, 58.3f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(2.34f, 1.35f, 30.24f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -655,7 +655,7 @@ public class GameManager : MonoBehaviour
 
     public void level31()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level23car"), new Vector3(5.7f, 1.333386f, 58.75f), Quaternion.Euler(0, 134.94f, 0));
+        Instantiate(Resources.Load("playercar/level23car"), new Vector3(5.7f, 1.333386f, 58.75f), Quaternion.Euler(0, 134.94f, 0));
         parkarea.transform.position = new Vector3(24.29f, 1.35f, 33.67f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 134.94f, 0);
@@ -663,7 +663,7 @@ public class GameManager : MonoBehaviour
 
     public void level32()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level14car"), new Vector3(17.78f, 1.333386f, 38.69f), Quaternion.Euler(0, 0f, 0));
+        Instantiate(Resources.Load("playercar/level14car"), new Vector3(17.78f, 1.333386f, 38.69f), Quaternion.Euler(0, 0f, 0));
         parkarea.transform.position = new Vector3(7.22f, 1.35f, 33.9f);
         parkarea.transform.rotation = Quaternion.Euler(0, 223.65f, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -671,7 +671,7 @@ public class GameManager : MonoBehaviour
 
     public void level33()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level25car"), new Vector3(13.18f, 1.333386f, 44.65f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level25car"), new Vector3(13.18f, 1.333386f, 44.65f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(28.13f, 1.35f, 43.66f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -679,7 +679,7 @@ public class GameManager : MonoBehaviour
 
     public void level34()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(31.97f, 1.333386f, 54.91f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(31.97f, 1.333386f, 54.91f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(4.07f, 1.35f, 51.36f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -688,7 +688,7 @@ public class GameManager : MonoBehaviour
     public void level35()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level1car"), new Vector3(2.58706f, 1.333386f, 37.18491f), Quaternion.Euler(0, 0f, 0));
+        Instantiate(Resources.Load("playercar/level1car"), new Vector3(2.58706f, 1.333386f, 37.18491f), Quaternion.Euler(0, 0f, 0));
         parkarea.transform.position = new Vector3(14.14f, 1.35f, 45.42f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -697,7 +697,7 @@ public class GameManager : MonoBehaviour
     public void level36()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level14car"), new Vector3(32.48442f, 1.333386f, 39.92547f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level14car"), new Vector3(32.48442f, 1.333386f, 39.92547f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(7.36f, 1.35f, 38.31f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -706,7 +706,7 @@ public class GameManager : MonoBehaviour
     public void level37()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level25car"), new Vector3(3.78f, 1.333386f, 36.87711f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level25car"), new Vector3(3.78f, 1.333386f, 36.87711f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(27.61f, 1.35f, 56.37f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -715,7 +715,7 @@ public class GameManager : MonoBehaviour
     public void level38()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level23car"), new Vector3(7.46f, 1.333386f, 58.42f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level23car"), new Vector3(7.46f, 1.333386f, 58.42f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(20.72f, 1.35f, 47.11f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -724,7 +724,7 @@ public class GameManager : MonoBehaviour
     public void level39()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level21car"), new Vector3(17.03f, 1.333386f, 59.85f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level21car"), new Vector3(17.03f, 1.333386f, 59.85f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(11.44f, 1.35f, 39.36f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -732,7 +732,7 @@ public class GameManager : MonoBehaviour
 
     public void level40()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level14car"), new Vector3(3.91f, 1.333386f, 32.53f), Quaternion.Euler(0, 229.3601f, 0));
+        Instantiate(Resources.Load("playercar/level14car"), new Vector3(3.91f, 1.333386f, 32.53f), Quaternion.Euler(0, 229.3601f, 0));
         parkarea.transform.position = new Vector3(24.42f, 1.35f, 52.12f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 229.3601f, 0);
@@ -740,7 +740,7 @@ public class GameManager : MonoBehaviour
 
     public void level41()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.89f, 1.333386f, 44.28f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.89f, 1.333386f, 44.28f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(15.3f, 1.35f, 59.72f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -748,7 +748,7 @@ public class GameManager : MonoBehaviour
 
     public void level42()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(28.8f, 1.333386f, 38.8f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(28.8f, 1.333386f, 38.8f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(28.85f, 1.35f, 52.11f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -756,7 +756,7 @@ public class GameManager : MonoBehaviour
 
     public void level43()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level42car"), new Vector3(0.9318161f, 1.333386f, 46.72609f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level42car"), new Vector3(0.9318161f, 1.333386f, 46.72609f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(26.29f, 1.35f, 29.07f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -764,7 +764,7 @@ public class GameManager : MonoBehaviour
 
     public void level44()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(15.79251f, 1.333386f, 43.74f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(15.79251f, 1.333386f, 43.74f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(21.76f, 1.35f, 43.78f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -773,7 +773,7 @@ public class GameManager : MonoBehaviour
     public void level45()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level42car"), new Vector3(17.12222f, 1.333386f, 44.10435f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level42car"), new Vector3(17.12222f, 1.333386f, 44.10435f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(2.74f, 1.35f, 53.1f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -781,7 +781,7 @@ public class GameManager : MonoBehaviour
 
     public void level46()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(8.19f, 1.333386f, 43.43f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(8.19f, 1.333386f, 43.43f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(30.41f, 1.35f, 35.15f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -789,7 +789,7 @@ public class GameManager : MonoBehaviour
 
     public void level47()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level44car"), new Vector3(1.29f, 1.333386f, 43.6f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level44car"), new Vector3(1.29f, 1.333386f, 43.6f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(25.34f, 1.35f, 40.29f);
         parkarea.transform.rotation = Quaternion.Euler(0, 44.46f, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -797,7 +797,7 @@ public class GameManager : MonoBehaviour
 
     public void level48()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(31.57f, 1.333386f, 45.08f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(31.57f, 1.333386f, 45.08f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(11.59f, 1.35f, 34.08f);
         parkarea.transform.rotation = Quaternion.Euler(0, 44.46f, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -806,7 +806,7 @@ public class GameManager : MonoBehaviour
     public void level49()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(22f, 1.333386f, 31.72f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(22f, 1.333386f, 31.72f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(16.9f, 1.35f, 50.8f);
         parkarea.transform.rotation = Quaternion.Euler(0, 135.37f, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -814,7 +814,7 @@ public class GameManager : MonoBehaviour
 
     public void level50()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level44car"), new Vector3(17.05f, 1.333386f, 43.99f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level44car"), new Vector3(17.05f, 1.333386f, 43.99f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(26.1f, 1.35f, 52.12f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -822,7 +822,7 @@ public class GameManager : MonoBehaviour
 
     public void level51()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(13.17f, 1.333386f, 47.0886f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(13.17f, 1.333386f, 47.0886f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(31.4f, 1.35f, 48.88f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -830,7 +830,7 @@ public class GameManager : MonoBehaviour
 
     public void level52()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(18.65f, 1.333386f, 40.55f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(18.65f, 1.333386f, 40.55f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(13.22f, 1.35f, 41.52f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -839,7 +839,7 @@ public class GameManager : MonoBehaviour
     public void level53()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level44car"), new Vector3(22.17f, 1.333386f, 36.71f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level44car"), new Vector3(22.17f, 1.333386f, 36.71f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(23.82f, 1.35f, 49.32f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -847,7 +847,7 @@ public class GameManager : MonoBehaviour
 
     public void level54()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(27.79f, 1.333386f, 43.7f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(27.79f, 1.333386f, 43.7f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(5.9f, 1.35f, 43.83f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -855,7 +855,7 @@ public class GameManager : MonoBehaviour
 
     public void level55()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.67f, 1.333386f, 44.54f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.67f, 1.333386f, 44.54f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(26.14f, 1.35f, 43.79f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -864,7 +864,7 @@ public class GameManager : MonoBehaviour
     public void level56()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level42car"), new Vector3(16.4f, 1.333386f, 51.76f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level42car"), new Vector3(16.4f, 1.333386f, 51.76f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(13.75f, 1.35f, 30.98f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -872,7 +872,7 @@ public class GameManager : MonoBehaviour
 
     public void level57()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(10.05f, 1.333386f, 37.54f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(10.05f, 1.333386f, 37.54f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(29.41f, 1.35f, 47.04f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -880,7 +880,7 @@ public class GameManager : MonoBehaviour
 
     public void level58()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.47f, 1.333386f, 48.85113f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.47f, 1.333386f, 48.85113f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(25.66f, 1.35f, 34.84f);
         parkarea.transform.rotation = Quaternion.Euler(0, 135f, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -888,7 +888,7 @@ public class GameManager : MonoBehaviour
 
     public void level59()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(11.39f, 1.333386f, 50.7f), Quaternion.Euler(0, 325.8f, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(11.39f, 1.333386f, 50.7f), Quaternion.Euler(0, 325.8f, 0));
         parkarea.transform.position = new Vector3(13.04f, 1.35f, 34.97f);
         parkarea.transform.rotation = Quaternion.Euler(0, 204, 0);
         transform.rotation = Quaternion.Euler(0, 325.8f, 0);
@@ -896,7 +896,7 @@ public class GameManager : MonoBehaviour
 
     public void level60()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.92419f, 1.333386f, 56.42358f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.92419f, 1.333386f, 56.42358f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(25.66f, 1.35f, 34.83f);
         parkarea.transform.rotation = Quaternion.Euler(0, 135, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -905,7 +905,7 @@ public class GameManager : MonoBehaviour
     public void level61()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level44car"), new Vector3(8.41f, 1.333386f, 38.75f), Quaternion.Euler(0, 139.98f, 0));
+        Instantiate(Resources.Load("playercar/level44car"), new Vector3(8.41f, 1.333386f, 38.75f), Quaternion.Euler(0, 139.98f, 0));
         parkarea.transform.position = new Vector3(21.77f, 1.35f, 43.79f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 139.98f, 0);
@@ -914,7 +914,7 @@ public class GameManager : MonoBehaviour
     public void level62()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(24.33f, 1.333386f, 52.25f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(24.33f, 1.333386f, 52.25f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(8.95f, 1.35f, 40.57f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -922,7 +922,7 @@ public class GameManager : MonoBehaviour
 
     public void level63()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(2.26f, 1.333386f, 58.4408f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(2.26f, 1.333386f, 58.4408f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(31.99f, 1.35f, 29.94f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -931,7 +931,7 @@ public class GameManager : MonoBehaviour
     public void level64()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.60597f, 1.333386f, 43.63217f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(16.60597f, 1.333386f, 43.63217f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(6.28f, 1.35f, 52.78f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
@@ -939,7 +939,7 @@ public class GameManager : MonoBehaviour
 
     public void level65()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level44car"), new Vector3(31.7f, 1.333386f, 57.55f), Quaternion.Euler(0, 0, 0));
+        Instantiate(Resources.Load("playercar/level44car"), new Vector3(31.7f, 1.333386f, 57.55f), Quaternion.Euler(0, 0, 0));
         parkarea.transform.position = new Vector3(2.13f, 1.35f, 30.01f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180, 0);
         transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -947,7 +947,7 @@ public class GameManager : MonoBehaviour
 
     public void level66()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.38f, 1.333386f, 39.74f), Quaternion.Euler(0, 90, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(16.38f, 1.333386f, 39.74f), Quaternion.Euler(0, 90, 0));
         parkarea.transform.position = new Vector3(16.96f, 1.35f, 56.28f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -956,7 +956,7 @@ public class GameManager : MonoBehaviour
     public void level67()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(31.83f, 1.333386f, 43.51f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(31.83f, 1.333386f, 43.51f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(3.37f, 1.35f, 28.45f);
         parkarea.transform.rotation = Quaternion.Euler(0, 90, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -964,7 +964,7 @@ public class GameManager : MonoBehaviour
 
     public void level68()
     {
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level43car"), new Vector3(0.98f, 1.333386f, 52.23f), Quaternion.Euler(0, 338.58f, 0));
+        Instantiate(Resources.Load("playercar/level43car"), new Vector3(0.98f, 1.333386f, 52.23f), Quaternion.Euler(0, 338.58f, 0));
         parkarea.transform.position = new Vector3(21.69f, 1.35f, 50.47f);
         parkarea.transform.rotation = Quaternion.Euler(0, 158f, 0);
         transform.rotation = Quaternion.Euler(0, 338.58f, 0);
@@ -973,7 +973,7 @@ public class GameManager : MonoBehaviour
     public void level69()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level41car"), new Vector3(33.43f, 1.333386f, 47.03f), Quaternion.Euler(0, 180, 0));
+        Instantiate(Resources.Load("playercar/level41car"), new Vector3(33.43f, 1.333386f, 47.03f), Quaternion.Euler(0, 180, 0));
         parkarea.transform.position = new Vector3(16.95f, 1.35f, 55.44f);
         parkarea.transform.rotation = Quaternion.Euler(0, 181.31f, 0);
         transform.rotation = Quaternion.Euler(0, 180, 0);
@@ -982,7 +982,7 @@ public class GameManager : MonoBehaviour
     public void level70()
     {
         StartCoroutine("waitfordisplay");
-        GameObject Playerobj = (GameObject)Instantiate(Resources.Load("playercar/level42car"), new Vector3(29.95034f, 1.333386f, 58.74976f), Quaternion.Euler(0, 270, 0));
+        Instantiate(Resources.Load("playercar/level42car"), new Vector3(29.95034f, 1.333386f, 58.74976f), Quaternion.Euler(0, 270, 0));
         parkarea.transform.position = new Vector3(6.05f, 1.35f, 57.55f);
         parkarea.transform.rotation = Quaternion.Euler(0, 180.31f, 0);
         transform.rotation = Quaternion.Euler(0, 270, 0);
