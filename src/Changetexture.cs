@@ -3,22 +3,22 @@ using UnityEngine;
 public class Changetexture : MonoBehaviour
 {
    
-    int i;
+    int level;
     public Texture[] leveltext;
     // Start is called before the first frame update
 
     void Start()
     {
-        i = PlayerPrefs.GetInt("level");
-        if (i > 0 && i < 100)
+        level = PlayerPrefs.GetInt("level");
+        if (level > 0 && level < 100)
         {
-             level1();
+             setLevelTexture();
         }  
     }
    
 
-    void level1() {
-        GetComponent<Renderer>().material.mainTexture = leveltext[i-1];
+    void setLevelTexture() {
+        GetComponent<Renderer>().material.mainTexture = leveltext[level-1];
     }
     
 
