@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Jobs 14-21: the game (GameManager and the car's scripts).
+// The game (GameManager and the car's scripts).
 public class GameTests
 {
     static board Board => Player.Find<board>();

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 11-13: the level grid (chooselevel) and the Loading scene.
+// The level grid (chooselevel) and the Loading scene.
 public class LevelGridTests
 {
     [Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-10: the menu (Splash).
+// The menu (Splash).
 public class MenuTests
 {
     static float MusicVolume => GameObject.Find("music").GetComponent<AudioSource>().volume;
